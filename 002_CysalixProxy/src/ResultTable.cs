@@ -1,5 +1,4 @@
 using Cysalix.Proxy.Helper.Utils;
-using Cysalix.Proxy.Table.Displays.WpfTable.TableStyles;
 using Cysalix.Proxy.TableDefinition;
 using Cysalix.Proxy.TableDefinition.Cells;
 using Cysalix.Proxy.TableDefinition.Columns;
@@ -13,9 +12,6 @@ using System.IO.Compression;
 using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.Windows;
-using Cysalix.Proxy.GUI.Native;
-using Cysalix.Proxy.Table.Displays.WpfTable.Views;
-using Cysalix.Proxy.Table.Displays.WpfTable.Views.Core;
 
 #pragma warning disable CS1591
 

@@ -13,9 +13,7 @@ namespace Cysalix.Proxy.TableDefinition.Cells
     /// <summary>
     /// Base of all cell kinds; the debugger steps over its members.
     /// </summary>
-    [DebuggerStepThrough]
-    [Serializable]
-    public abstract class Cell
+    public abstract partial class Cell
     {
         #region Factory Methods
 

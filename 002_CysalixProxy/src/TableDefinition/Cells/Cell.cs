@@ -8,6 +8,6 @@ namespace Cysalix.Proxy.TableDefinition.Cells;
 /// Basis für eine einzelne Tabellenzelle.
 /// </summary>
 [Serializable, DebuggerStepThrough, EditorBrowsable(EditorBrowsableState.Never)]
-public abstract class Cell
+public abstract partial class Cell
 {
 }

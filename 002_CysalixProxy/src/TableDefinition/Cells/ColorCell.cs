@@ -46,6 +46,6 @@ public sealed class ColorCell : Cell
     public override string ToString()
     {
         // Uses the WPF colour text form, with alpha first, for example #FF0080C0.
-        return Color.FromArgb(A, R, G, B).ToString();
+        return System.Windows.Media.Color.FromArgb(A, R, G, B).ToString();
     }
 }
