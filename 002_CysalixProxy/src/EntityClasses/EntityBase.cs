@@ -8,7 +8,7 @@ namespace Cysalix.Proxy.EntityClasses {
     /// </summary>
     [Serializable]
     [EditorBrowsable(EditorBrowsableState.Never)]
-    public abstract class _CommonEntityBase : IDataErrorInfo, IEditableObject, IComparable {
+    public abstract class EntityBase : IEntity, IDataErrorInfo, IEditableObject, IComparable {
         #region Members
 
         [XmlIgnore]
@@ -24,6 +24,11 @@ namespace Cysalix.Proxy.EntityClasses {
         #region Indexer
         [EditorBrowsable(EditorBrowsableState.Never)]
         public virtual string this[string columnName] => null;
+
+        /// <summary>
+        /// Asks the indexer for the column, so a record sets that column's result as when it is shown.
+        /// </summary>
+        protected string Validate(string columnName) => this[columnName];
         #endregion
 
         #region IDataErrorInfo

@@ -53,4 +53,12 @@ namespace Cysalix.Proxy.EntityClasses.Helpers
             return Collection.SelectMany(op => op.CutPieces, (op, cp) => cp);
         }
     }
+
+    [EditorBrowsable(EditorBrowsableState.Never)]
+    public sealed class CutPiecesHelper : HelperBase<CutPiece>
+    {
+        internal CutPiecesHelper(IEnumerable<CutPiece> collection) : base(collection)
+        {
+        }
+    }
 }

@@ -1,0 +1,9 @@
+using System;
+
+namespace Cysalix.Proxy.EntityClasses
+{
+    [Serializable]
+    public class GoodsGrade : EntityBase
+    {
+    }
+}

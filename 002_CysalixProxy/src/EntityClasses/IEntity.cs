@@ -1,0 +1,9 @@
+namespace Cysalix.Proxy.EntityClasses
+{
+    /// <summary>
+    /// Markiert einen Datensatz.
+    /// </summary>
+    public interface IEntity
+    {
+    }
+}

@@ -1,0 +1,10 @@
+using System;
+
+namespace Cysalix.Proxy.EntityClasses
+{
+    [Serializable]
+    public class RescuePoint : EntityBase
+    {
+        public string Id { get; set; }
+    }
+}

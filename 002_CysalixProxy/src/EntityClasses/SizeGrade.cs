@@ -1,0 +1,10 @@
+using System;
+
+namespace Cysalix.Proxy.EntityClasses
+{
+    [Serializable]
+    public class SizeGrade : EntityBase
+    {
+        public string Abbreviation { get; set; }
+    }
+}
