@@ -86,7 +86,8 @@ public class OrderPositionTests
         position.IsChecked = true;
         position.WoodLogger = "Logger";
 
-        Assert.Equal((false, null), (position.CreatePartialCopyInMemory().IsChecked, position.CreatePartialCopyInMemory().WoodLogger));
+        var copy = position.CreatePartialCopyInMemory();
+        Assert.Equal((false, null), (copy.IsChecked, copy.WoodLogger));
         Assert.Equal("Logger", position.CreatePartialCopyInMemory(true).WoodLogger);
     }
 
