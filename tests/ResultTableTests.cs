@@ -76,8 +76,9 @@ public class ResultTableTests
         Assert.Equal(new object[] { 1, "x" }, ((ArrayCell)row[2]).Values);
         Assert.Equal(("head", "foot"), (copy.ExtraHeaderText, copy.ExtraFooterText));
 
-        new BinaryFormatter().Serialize(new MemoryStream(), table = new ResultTable());
-        Assert.Empty(table.Rows.Values);
+        var empty = new ResultTable();
+        new BinaryFormatter().Serialize(new MemoryStream(), empty);
+        Assert.Empty(empty.Rows.Values);
     }
 
     [Fact]
