@@ -167,6 +167,10 @@ public class OrderPositionTests
         a.DateTimeSent = b.DateTimeSent = DateTime.MinValue;
         Assert.True(a.CompareTo((object)b) > 0);
         Assert.Equal(0, a.CompareTo(null));
+
+        var retrieved = new OrderPosition { DateTimeCreated = early, DateTimeRetrieved = early };
+        var created = new OrderPosition { DateTimeCreated = late };
+        Assert.Equal(-Math.Sign(retrieved.CompareTo(created)), Math.Sign(created.CompareTo(retrieved)));
     }
 
     [Fact]

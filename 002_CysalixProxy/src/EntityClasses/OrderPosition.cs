@@ -686,17 +686,17 @@ namespace Cysalix.Proxy.EntityClasses
         }
 
         /// <summary>
-        /// Sorting uses the latest stage this position has reached: retrieved, then sent, then
-        /// created. That date is compared with the same field on other. A null other, or a position
-        /// with no dates set, falls back to the base comparison.
+        /// Sorting uses the latest stage either position has reached: retrieved, then sent, then
+        /// created. That date is compared on both, so an unset date sorts first. A null other, or
+        /// two positions with no dates set, fall back to the base comparison.
         /// </summary>
         public int CompareTo(OrderPosition other)
         {
             if (other != null)
             {
-                if (DateTimeRetrieved > DateTime.MinValue) return DateTimeRetrieved.CompareTo(other.DateTimeRetrieved);
-                if (DateTimeSent > DateTime.MinValue) return DateTimeSent.CompareTo(other.DateTimeSent);
-                if (DateTimeCreated > DateTime.MinValue) return DateTimeCreated.CompareTo(other.DateTimeCreated);
+                if (DateTimeRetrieved > DateTime.MinValue || other.DateTimeRetrieved > DateTime.MinValue) return DateTimeRetrieved.CompareTo(other.DateTimeRetrieved);
+                if (DateTimeSent > DateTime.MinValue || other.DateTimeSent > DateTime.MinValue) return DateTimeSent.CompareTo(other.DateTimeSent);
+                if (DateTimeCreated > DateTime.MinValue || other.DateTimeCreated > DateTime.MinValue) return DateTimeCreated.CompareTo(other.DateTimeCreated);
             }
             return base.CompareTo(other);
         }

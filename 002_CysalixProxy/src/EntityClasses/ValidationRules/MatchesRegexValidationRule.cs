@@ -23,7 +23,7 @@ namespace Cysalix.Proxy.EntityClasses.ValidationRules
 
         public override ValidationResult Validate(object value, CultureInfo cultureInfo)
         {
-            var s = value as string;
+            var s = System.Convert.ToString(value, cultureInfo);
             // Null is treated as valid; only a value that does not match the pattern fails.
             if (value != null)
             {
